@@ -5,19 +5,14 @@ using System.Web.UI;
 using System.Xml.Serialization;
 using GeneXus;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Storage;
 using GeneXus.Procedure;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using GeneXus.Encryption;
 using GeneXus.Utils;
 using GeneXus.Programs.wwpbaseobjects;
-using GeneXus.WebControls;
 namespace GeneXus.Programs
 {
 	/// <summary>
@@ -453,6 +448,7 @@ namespace GeneXus.Programs
 				n1230AgenteRazonSocial = P00D12_n1230AgenteRazonSocial[0];
 				// Each row starts from an empty line. Nothing from the previous row carries over.
 				AV15TextFileLine = "";
+				AV25VisibleColumnCount = 0;
 				/* Execute user subroutine: 'LOADCURRENTROW' */
 				S172 ();
 				if ( returnInSub )
@@ -468,8 +464,9 @@ namespace GeneXus.Programs
 					AV18ColumnsSelector_Column = ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(AV109GXV2));
 					if ( AV18ColumnsSelector_Column.gxTpr_Isvisible )
 					{
-						// A separator is added only when the line already holds non-blank text.
-						if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV15TextFileLine)) )
+						// A separator goes before every visible cell but the first, so a blank cell
+						// keeps its place under its title.
+						if ( AV25VisibleColumnCount > 0 )
 						{
 							AV15TextFileLine += ";";
 						}
@@ -543,7 +540,7 @@ namespace GeneXus.Programs
 							new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  StringUtil.StringReplace( A1239AgenteVentaAcc, ";", ","), out  GXt_char2) ;
 							AV15TextFileLine += GXt_char2;
 						}
-						// This counter runs across every row and is never reset within a run.
+						// Counts the visible cells of this row.
 						AV25VisibleColumnCount = (long)(AV25VisibleColumnCount+1);
 					}
 					AV109GXV2 = (int)(AV109GXV2+1);
@@ -1104,6 +1101,359 @@ namespace GeneXus.Programs
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState AV44GridState ;
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue AV45GridStateFilterValue ;
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_DynamicFilter AV42GridStateDynamicFilter ;
+	}
+
+	public class agentewwexportcsv__acta : DataStoreHelperBase
+	{
+		public override string getDataStoreName( )
+		{
+			return "ACTA";
+		}
+
+		protected Object[] conditional_P00D12( IGxContext context ,
+		                                       string AV74Agentewwds_1_dynamicfiltersselector1 ,
+		                                       short AV75Agentewwds_2_dynamicfiltersoperator1 ,
+		                                       string AV76Agentewwds_3_agenterazonsocial1 ,
+		                                       bool AV77Agentewwds_4_dynamicfiltersenabled2 ,
+		                                       string AV78Agentewwds_5_dynamicfiltersselector2 ,
+		                                       short AV79Agentewwds_6_dynamicfiltersoperator2 ,
+		                                       string AV80Agentewwds_7_agenterazonsocial2 ,
+		                                       bool AV81Agentewwds_8_dynamicfiltersenabled3 ,
+		                                       string AV82Agentewwds_9_dynamicfiltersselector3 ,
+		                                       short AV83Agentewwds_10_dynamicfiltersoperator3 ,
+		                                       string AV84Agentewwds_11_agenterazonsocial3 ,
+		                                       string AV86Agentewwds_13_tftbcountry_sel ,
+		                                       string AV85Agentewwds_12_tftbcountry ,
+		                                       int AV87Agentewwds_14_tfagentecodigo ,
+		                                       int AV88Agentewwds_15_tfagentecodigo_to ,
+		                                       string AV90Agentewwds_17_tfagenterazonsocial_sel ,
+		                                       string AV89Agentewwds_16_tfagenterazonsocial ,
+		                                       long AV91Agentewwds_18_tfagenterut ,
+		                                       long AV92Agentewwds_19_tfagenterut_to ,
+		                                       string AV94Agentewwds_21_tfagentedireccion_sel ,
+		                                       string AV93Agentewwds_20_tfagentedireccion ,
+		                                       string AV96Agentewwds_23_tfagentecomuna_sel ,
+		                                       string AV95Agentewwds_22_tfagentecomuna ,
+		                                       string AV98Agentewwds_25_tfagenteciudad_sel ,
+		                                       string AV97Agentewwds_24_tfagenteciudad ,
+		                                       string AV100Agentewwds_27_tfagentetelefono_sel ,
+		                                       string AV99Agentewwds_26_tfagentetelefono ,
+		                                       string AV102Agentewwds_29_tfagentenombrecorto_sel ,
+		                                       string AV101Agentewwds_28_tfagentenombrecorto ,
+		                                       string AV104Agentewwds_31_tfagentecorreo_sel ,
+		                                       string AV103Agentewwds_30_tfagentecorreo ,
+		                                       short AV105Agentewwds_32_tfagenteestado ,
+		                                       short AV106Agentewwds_33_tfagenteestado_to ,
+		                                       string AV108Agentewwds_35_tfagenteventaacc_sel ,
+		                                       string AV107Agentewwds_34_tfagenteventaacc ,
+		                                       short AV29OrderedBy ,
+		                                       bool AV30OrderedDsc )
+		{
+			System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+			string scmdbuf;
+			short[] GXv_int1 = new short[30];
+			Object[] GXv_Object2 = new Object[2];
+			scmdbuf = "SELECT AgenteVentaAcc, AgenteEstado, AgenteCorreo, AgenteNombreCorto, AgenteTelefono, AgenteCiudad, AgenteComuna, AgenteDireccion, AgenteRut, AgenteCodigo, tbCountry, AgenteRazonSocial FROM Agente";
+			if ( ( ( StringUtil.StrCmp(AV74Agentewwds_1_dynamicfiltersselector1, "AGENTERAZONSOCIAL") == 0 ) && ( AV75Agentewwds_2_dynamicfiltersoperator1 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV76Agentewwds_3_agenterazonsocial1)) ) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like ?)");
+			}
+			else
+			{
+				GXv_int1[0] = 1;
+			}
+			if ( ( ( StringUtil.StrCmp(AV74Agentewwds_1_dynamicfiltersselector1, "AGENTERAZONSOCIAL") == 0 ) && ( AV75Agentewwds_2_dynamicfiltersoperator1 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV76Agentewwds_3_agenterazonsocial1)) ) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like '%' || ?)");
+			}
+			else
+			{
+				GXv_int1[1] = 1;
+			}
+			if ( ( AV77Agentewwds_4_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV78Agentewwds_5_dynamicfiltersselector2, "AGENTERAZONSOCIAL") == 0 ) && ( AV79Agentewwds_6_dynamicfiltersoperator2 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV80Agentewwds_7_agenterazonsocial2)) ) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like ?)");
+			}
+			else
+			{
+				GXv_int1[2] = 1;
+			}
+			if ( ( AV77Agentewwds_4_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV78Agentewwds_5_dynamicfiltersselector2, "AGENTERAZONSOCIAL") == 0 ) && ( AV79Agentewwds_6_dynamicfiltersoperator2 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV80Agentewwds_7_agenterazonsocial2)) ) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like '%' || ?)");
+			}
+			else
+			{
+				GXv_int1[3] = 1;
+			}
+			if ( ( AV81Agentewwds_8_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV82Agentewwds_9_dynamicfiltersselector3, "AGENTERAZONSOCIAL") == 0 ) && ( AV83Agentewwds_10_dynamicfiltersoperator3 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV84Agentewwds_11_agenterazonsocial3)) ) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like ?)");
+			}
+			else
+			{
+				GXv_int1[4] = 1;
+			}
+			if ( ( AV81Agentewwds_8_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV82Agentewwds_9_dynamicfiltersselector3, "AGENTERAZONSOCIAL") == 0 ) && ( AV83Agentewwds_10_dynamicfiltersoperator3 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV84Agentewwds_11_agenterazonsocial3)) ) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like '%' || ?)");
+			}
+			else
+			{
+				GXv_int1[5] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV86Agentewwds_13_tftbcountry_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV85Agentewwds_12_tftbcountry)) ) )
+			{
+				AddWhere(sWhereString, "(tbCountry like ?)");
+			}
+			else
+			{
+				GXv_int1[6] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV86Agentewwds_13_tftbcountry_sel)) )
+			{
+				AddWhere(sWhereString, "(tbCountry = ?)");
+			}
+			else
+			{
+				GXv_int1[7] = 1;
+			}
+			if ( ! (0==AV87Agentewwds_14_tfagentecodigo) )
+			{
+				AddWhere(sWhereString, "(AgenteCodigo >= ?)");
+			}
+			else
+			{
+				GXv_int1[8] = 1;
+			}
+			if ( ! (0==AV88Agentewwds_15_tfagentecodigo_to) )
+			{
+				AddWhere(sWhereString, "(AgenteCodigo <= ?)");
+			}
+			else
+			{
+				GXv_int1[9] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV90Agentewwds_17_tfagenterazonsocial_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV89Agentewwds_16_tfagenterazonsocial)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial like ?)");
+			}
+			else
+			{
+				GXv_int1[10] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV90Agentewwds_17_tfagenterazonsocial_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteRazonSocial = ?)");
+			}
+			else
+			{
+				GXv_int1[11] = 1;
+			}
+			if ( ! (0==AV91Agentewwds_18_tfagenterut) )
+			{
+				AddWhere(sWhereString, "(AgenteRut >= ?)");
+			}
+			else
+			{
+				GXv_int1[12] = 1;
+			}
+			if ( ! (0==AV92Agentewwds_19_tfagenterut_to) )
+			{
+				AddWhere(sWhereString, "(AgenteRut <= ?)");
+			}
+			else
+			{
+				GXv_int1[13] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV94Agentewwds_21_tfagentedireccion_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV93Agentewwds_20_tfagentedireccion)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteDireccion like ?)");
+			}
+			else
+			{
+				GXv_int1[14] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV94Agentewwds_21_tfagentedireccion_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteDireccion = ?)");
+			}
+			else
+			{
+				GXv_int1[15] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV96Agentewwds_23_tfagentecomuna_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV95Agentewwds_22_tfagentecomuna)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteComuna like ?)");
+			}
+			else
+			{
+				GXv_int1[16] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV96Agentewwds_23_tfagentecomuna_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteComuna = ?)");
+			}
+			else
+			{
+				GXv_int1[17] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV98Agentewwds_25_tfagenteciudad_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV97Agentewwds_24_tfagenteciudad)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteCiudad like ?)");
+			}
+			else
+			{
+				GXv_int1[18] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV98Agentewwds_25_tfagenteciudad_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteCiudad = ?)");
+			}
+			else
+			{
+				GXv_int1[19] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV100Agentewwds_27_tfagentetelefono_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV99Agentewwds_26_tfagentetelefono)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteTelefono like ?)");
+			}
+			else
+			{
+				GXv_int1[20] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV100Agentewwds_27_tfagentetelefono_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteTelefono = ?)");
+			}
+			else
+			{
+				GXv_int1[21] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV102Agentewwds_29_tfagentenombrecorto_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV101Agentewwds_28_tfagentenombrecorto)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteNombreCorto like ?)");
+			}
+			else
+			{
+				GXv_int1[22] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV102Agentewwds_29_tfagentenombrecorto_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteNombreCorto = ?)");
+			}
+			else
+			{
+				GXv_int1[23] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV104Agentewwds_31_tfagentecorreo_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV103Agentewwds_30_tfagentecorreo)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteCorreo like ?)");
+			}
+			else
+			{
+				GXv_int1[24] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV104Agentewwds_31_tfagentecorreo_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteCorreo = ?)");
+			}
+			else
+			{
+				GXv_int1[25] = 1;
+			}
+			if ( ! (0==AV105Agentewwds_32_tfagenteestado) )
+			{
+				AddWhere(sWhereString, "(AgenteEstado >= ?)");
+			}
+			else
+			{
+				GXv_int1[26] = 1;
+			}
+			if ( ! (0==AV106Agentewwds_33_tfagenteestado_to) )
+			{
+				AddWhere(sWhereString, "(AgenteEstado <= ?)");
+			}
+			else
+			{
+				GXv_int1[27] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV108Agentewwds_35_tfagenteventaacc_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV107Agentewwds_34_tfagenteventaacc)) ) )
+			{
+				AddWhere(sWhereString, "(AgenteVentaAcc like ?)");
+			}
+			else
+			{
+				GXv_int1[28] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV108Agentewwds_35_tfagenteventaacc_sel)) )
+			{
+				AddWhere(sWhereString, "(AgenteVentaAcc = ?)");
+			}
+			else
+			{
+				GXv_int1[29] = 1;
+			}
+			scmdbuf += sWhereString;
+			// OrderedBy 1 to 12 follows the columns of LOADCOLUMNSSELECTOR; any other value sorts by the key.
+			string[] sOrderColumns = new string[] {"tbCountry", "AgenteCodigo", "AgenteRazonSocial", "AgenteRut", "AgenteDireccion", "AgenteComuna", "AgenteCiudad", "AgenteTelefono", "AgenteNombreCorto", "AgenteCorreo", "AgenteEstado", "AgenteVentaAcc"};
+			if ( ( AV29OrderedBy >= 1 ) && ( AV29OrderedBy <= 12 ) )
+			{
+				scmdbuf += " ORDER BY " + sOrderColumns[AV29OrderedBy-1] + (AV30OrderedDsc ? " DESC" : "");
+			}
+			else
+			{
+				scmdbuf += " ORDER BY tbCountry, AgenteCodigo";
+			}
+			GXv_Object2[0] = scmdbuf;
+			GXv_Object2[1] = GXv_int1;
+			return GXv_Object2 ;
+		}
+
+		public override Object [] getDynamicStatement( int cursor ,
+		                                               IGxContext context ,
+		                                               Object [] dynConstraints )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+							return conditional_P00D12(context, (string)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (bool)dynConstraints[3] , (string)dynConstraints[4] , (short)dynConstraints[5] , (string)dynConstraints[6] , (bool)dynConstraints[7] , (string)dynConstraints[8] , (short)dynConstraints[9] , (string)dynConstraints[10] , (string)dynConstraints[11] , (string)dynConstraints[12] , (int)dynConstraints[13] , (int)dynConstraints[14] , (string)dynConstraints[15] , (string)dynConstraints[16] , (long)dynConstraints[17] , (long)dynConstraints[18] , (string)dynConstraints[19] , (string)dynConstraints[20] , (string)dynConstraints[21] , (string)dynConstraints[22] , (string)dynConstraints[23] , (string)dynConstraints[24] , (string)dynConstraints[25] , (string)dynConstraints[26] , (string)dynConstraints[27] , (string)dynConstraints[28] , (string)dynConstraints[29] , (string)dynConstraints[30] , (short)dynConstraints[31] , (short)dynConstraints[32] , (string)dynConstraints[33] , (string)dynConstraints[34] , (short)dynConstraints[47] , (bool)dynConstraints[48] );
+			}
+			return null;
+		}
+
+		public override void getResults( int cursor ,
+		                                 IFieldGetter rslt ,
+		                                 Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((bool[]) buf[1])[0] = rslt.wasNull(1);
+						((short[]) buf[2])[0] = rslt.getShort(2);
+						((bool[]) buf[3])[0] = rslt.wasNull(2);
+						((string[]) buf[4])[0] = rslt.getVarchar(3);
+						((bool[]) buf[5])[0] = rslt.wasNull(3);
+						((string[]) buf[6])[0] = rslt.getVarchar(4);
+						((bool[]) buf[7])[0] = rslt.wasNull(4);
+						((string[]) buf[8])[0] = rslt.getVarchar(5);
+						((bool[]) buf[9])[0] = rslt.wasNull(5);
+						((string[]) buf[10])[0] = rslt.getVarchar(6);
+						((bool[]) buf[11])[0] = rslt.wasNull(6);
+						((string[]) buf[12])[0] = rslt.getVarchar(7);
+						((bool[]) buf[13])[0] = rslt.wasNull(7);
+						((string[]) buf[14])[0] = rslt.getVarchar(8);
+						((bool[]) buf[15])[0] = rslt.wasNull(8);
+						((long[]) buf[16])[0] = rslt.getLong(9);
+						((bool[]) buf[17])[0] = rslt.wasNull(9);
+						((int[]) buf[18])[0] = rslt.getInt(10);
+						((string[]) buf[19])[0] = rslt.getVarchar(11);
+						((string[]) buf[20])[0] = rslt.getVarchar(12);
+						((bool[]) buf[21])[0] = rslt.wasNull(12);
+						return;
+			}
+		}
 	}
 
 }
