@@ -11,6 +11,8 @@ if [ -n "$missing" ]; then
 	apt-get update
 	DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
 fi
+# A server that was killed leaves its socket lock behind, and that lock stops the next start.
+su postgres -c "pg_isready -q" || rm -f /var/run/postgresql/.s.PGSQL.5432.lock
 service postgresql start
 until su postgres -c "pg_isready -q"; do sleep 1; done
 psql_admin() { su postgres -c "psql -tAc \"$1\""; }
